@@ -225,8 +225,6 @@ namespace ModbusTcp
             _project.DeviceKey = _DeviceKey;
 
             RecordSetDevice();
-
-            listRegProperty.Clear();
         }
 
         private void btCancel_Click( object sender, EventArgs e )
@@ -356,6 +354,10 @@ namespace ModbusTcp
             _project.SetDeviceMemoryNote( "String", 0, "" );
 
             #region set register
+            listDOMemory.Clear();
+            listDIMemory.Clear();
+            listAIMemory.Clear();
+            listAOMemory.Clear();
             int iNumDI = 0;
             int iNumDO = 0;
             int iNumAI = 0;
@@ -530,7 +532,6 @@ namespace ModbusTcp
             // line throws otherwise and a null parent fails on the call.
             _project.Save();
             ( ( IListDriver )this.MdiParent ).RefreshDriver();
-            listRegProperty.Clear();
         }
 
         private void addComToCombobox()

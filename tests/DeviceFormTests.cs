@@ -146,6 +146,12 @@ namespace ModbusTcp.Tests
                 Assert.Equal( "DI", device.GetAttribute( "RegisterType1" ) );
                 Assert.Empty( DeviceFormHost.Points( device, "InputRegister" ) );
                 Assert.Equal( 2, host.Refreshes );
+
+                // A second Modify in the same window keeps the earlier range and writes fresh points.
+                host.AddRegisters( reopened, 10, 2, 0, 0, 0, 0, 0, 0 );
+                host.Press( reopened, "btDeviceModify" );
+                device = host.SavedDevice( DeviceFormHost.DeviceKey );
+                Assert.Equal( new[] { "00001", "00002", "00011", "00012" }, DeviceFormHost.Points( device, "CoilStatus" ) );
             }
         }
 
