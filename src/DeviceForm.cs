@@ -77,7 +77,7 @@ namespace ModbusTcp
                     cmbIP.Text = null;
                     txtNickname.Text = null;
                     listRegProperty.Clear();
-                    addComToCombobox();
+                    addIPToCombobox();
                     break;
                 //Modify
                 case "Modify":
@@ -89,7 +89,7 @@ namespace ModbusTcp
                     txtNickname.Enabled = false;
 
                     listRegProperty.Clear();
-                    addComToCombobox();
+                    addIPToCombobox();
                     // This is set after the combo box is filled, so the saved IP replaces the
                     // default first selection.
                     cmbIP.Text = _project.GetDevice( "IP" );
@@ -534,7 +534,7 @@ namespace ModbusTcp
             ( ( IListDriver )this.MdiParent ).RefreshDriver();
         }
 
-        private void addComToCombobox()
+        private void addIPToCombobox()
         {
             // The driver lists its addresses as "ipNumber" followed by "IP0", "IP1" and so on. The
             // first address is selected when any exist.
